@@ -10,7 +10,7 @@ namespace DigitalPhotoPrinting
     public partial class Add_Order : System.Web.UI.Page
     {
         //string Connection string please change this wherever you are 
-        private string Conn = "server=dbhost.example;database=EprojectHK3_DB;uid=sa;pwd=<password>";
+        private string Conn = "server=localhost;database=EprojectHK3_DB;uid=sa;pwd=<password>";
 
         protected void Page_Load(object sender, EventArgs e)
         {
