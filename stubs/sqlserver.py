@@ -1,6 +1,5 @@
-# Stand-in for SQL Server: speaks just enough TDS for Mono's System.Data.SqlClient
-# to log in and run a parameterized statement, which it runs on an SQLite file.
-# Usage: python3 stubs/sqlserver.py FILE.db  (listens on 127.0.0.1:1433)
+# Stand-in for SQL Server: speaks just enough TDS on 127.0.0.1:1433 for Mono's System.Data.SqlClient
+# to log in and run parameterized statements, which it runs on the SQLite file named on its command line.
 import socketserver, sqlite3, struct, sys
 
 
@@ -8,57 +7,41 @@ def done(count):
     return struct.pack('<BHHQ', 0xFD, 0x10, 0, count)
 
 
-class Handler(socketserver.BaseRequestHandler):
-    def read(self, n):
-        data = b''
-        while len(data) < n:
-            chunk = self.request.recv(n - len(data))
-            if not chunk:
-                raise EOFError
-            data += chunk
-        return data
+def execute(db, data):
+    pos = struct.unpack_from('<I', data)[0] + 6
+    values = []
+    while pos < len(data):
+        size = data[pos] * 2
+        name = data[pos + 1:pos + 1 + size].decode('utf-16-le')
+        length = struct.unpack_from('<H', data, pos + size + 10)[0]
+        pos += size + 12 + length
+        values.append((name.lstrip('@'), data[pos - length:pos].decode('utf-16-le')))
+    cursor = db.execute(values[0][1], dict(values[2:]))
+    db.commit()
+    return cursor.rowcount
 
-    def message(self):
-        data = b''
-        while True:
-            kind, status, length = struct.unpack('>BBH', self.read(8)[:4])
-            data += self.read(length - 8)
-            if status & 1:
-                return kind, data
 
-    def send(self, data):
-        self.request.sendall(struct.pack('>BBHHBB', 4, 1, len(data) + 8, 0, 1, 0) + data)
-
+class Handler(socketserver.StreamRequestHandler):
     def handle(self):
         db = sqlite3.connect(sys.argv[1])
-        try:
-            while True:
-                kind, data = self.message()
-                if kind == 0x12:
-                    self.send(struct.pack('>BHHBHHB', 0, 11, 6, 1, 17, 1, 0xFF) + bytes(6) + b'\x02')
-                elif kind == 0x10:
-                    name = 'sqlserver.py'.encode('utf-16-le')
-                    ack = struct.pack('>BI', 1, 0x74000004) + bytes([len(name) // 2]) + name + bytes(4)
-                    self.send(b'\xe3\x08\x00\x07\x05\x09\x04\xd0\x00\x34\x00'
-                              + struct.pack('<BH', 0xAD, len(ack)) + ack + done(0))
-                elif kind == 0x03:
-                    self.send(done(self.execute(db, data)))
-        except EOFError:
-            db.close()
-
-    def execute(self, db, data):
-        pos = struct.unpack_from('<I', data)[0] + 6
-        values = []
-        while pos < len(data):
-            size = data[pos] * 2
-            name = data[pos + 1:pos + 1 + size].decode('utf-16-le')
-            pos += size + 10
-            length = struct.unpack_from('<H', data, pos)[0]
-            values.append((name.lstrip('@'), data[pos + 2:pos + 2 + length].decode('utf-16-le')))
-            pos += 2 + length
-        cursor = db.execute(values[0][1], dict(values[2:]))
-        db.commit()
-        return cursor.rowcount
+        data = b''
+        while True:
+            header = self.rfile.read(8)
+            if len(header) < 8:
+                return db.close()
+            kind, status, length = struct.unpack('>BBH', header[:4])
+            data += self.rfile.read(length - 8)
+            if not status & 1:
+                continue
+            if kind == 0x12:
+                reply = struct.pack('>BHHBHHB', 0, 11, 6, 1, 17, 1, 0xFF) + bytes(6) + b'\x02'
+            elif kind == 0x10:
+                ack = b'\x01\x74\x00\x00\x04' + bytes(5)
+                reply = b'\xe3\x08\x00\x07\x05\x09\x04\xd0\x00\x34\x00' + struct.pack('<BH', 0xAD, 10) + ack + done(0)
+            else:
+                reply = done(execute(db, data))
+            data = b''
+            self.wfile.write(struct.pack('>BBHHBB', 4, 1, len(reply) + 8, 0, 1, 0) + reply)
 
 
 socketserver.ThreadingTCPServer.allow_reuse_address = True
