@@ -1,5 +1,5 @@
 #!/bin/bash
-# Builds the site and serves it at http://localhost:8080/Admin/AdminHomepage.aspx until stopped.
+# Builds the site and serves it on port 8080 until stopped.
 set -e
 cd "$(dirname "$0")"
 dotnet build -nologo -v q src/DigitalPhotoPrinting/DigitalPhotoPrinting

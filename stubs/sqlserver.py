@@ -1,5 +1,5 @@
-# Stand-in for SQL Server: speaks just enough TDS on 127.0.0.1:1433 for Mono's System.Data.SqlClient
-# to log in and run parameterized statements, which it runs on the SQLite file named on its command line.
+# Stand-in for SQL Server: enough TDS on 127.0.0.1:1433 for SqlClient to log in and run
+# parameterized statements on the SQLite file given as argument.
 import socketserver, sqlite3, struct, sys
 
 
@@ -17,13 +17,12 @@ def execute(db, data):
         pos += size + 12 + length
         values.append((name.lstrip('@'), data[pos - length:pos].decode('utf-16-le')))
     cursor = db.execute(values[0][1], dict(values[2:]))
-    db.commit()
     return cursor.rowcount
 
 
 class Handler(socketserver.StreamRequestHandler):
     def handle(self):
-        db = sqlite3.connect(sys.argv[1])
+        db = sqlite3.connect(sys.argv[1], isolation_level=None)
         data = b''
         while True:
             header = self.rfile.read(8)

@@ -24,20 +24,24 @@ namespace DigitalPhotoPrinting
             myConn.Open();
 
 
-            string myInsertQuery = "INSERT INTO [Orders] ([CreditCard], [Email], [Address], [LocationAddress]) VALUES (@CreditCard, @Email, @Address, @LocationAddress)";
+            string myInsertQuery = "INSERT INTO [Orders] ([OrderID], [CustomerID], [ShoppingCartID], [Status], [CreditCard], [Email], [Address], [LocationAddress], [TotalPrice]) VALUES (@OrderID, @CustomerID, @ShoppingCartID, @Status, @CreditCard, @Email, @Address, @LocationAddress, @TotalPrice)";
 
             SqlCommand myCommand = new SqlCommand(myInsertQuery, myConn);
-            myCommand.Parameters.AddWithValue("@OrderID", txtOrderID.Text);
-            myCommand.Parameters.AddWithValue("@CustomerID", txtCusID.Text);
+            using (myConn)
+            using (myCommand)
+            {
+                myCommand.Parameters.AddWithValue("@OrderID", txtOrderID.Text);
+                myCommand.Parameters.AddWithValue("@CustomerID", txtCusID.Text);
 
-            myCommand.Parameters.AddWithValue("@ShoppingCartID", txtshopID.Text);
-            myCommand.Parameters.AddWithValue("@Status", txtStatus.Text);
-            myCommand.Parameters.AddWithValue("@CreditCard", txtCreditCard.Text);
-            myCommand.Parameters.AddWithValue("@Email", txtEmail.Text);
-            myCommand.Parameters.AddWithValue("@Address", txtAddress.Text);
-            myCommand.Parameters.AddWithValue("@LocationAddress", txtLoAddress.Text);
-            myCommand.Parameters.AddWithValue("@TotalPrice", txtTotalPrice.Text);
-            myCommand.ExecuteNonQuery();
+                myCommand.Parameters.AddWithValue("@ShoppingCartID", txtshopID.Text);
+                myCommand.Parameters.AddWithValue("@Status", txtStatus.Text);
+                myCommand.Parameters.AddWithValue("@CreditCard", txtCreditCard.Text);
+                myCommand.Parameters.AddWithValue("@Email", txtEmail.Text);
+                myCommand.Parameters.AddWithValue("@Address", txtAddress.Text);
+                myCommand.Parameters.AddWithValue("@LocationAddress", txtLoAddress.Text);
+                myCommand.Parameters.AddWithValue("@TotalPrice", txtTotalPrice.Text);
+                myCommand.ExecuteNonQuery();
+            }
 
         }
 
