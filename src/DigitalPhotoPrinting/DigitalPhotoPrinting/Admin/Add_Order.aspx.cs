@@ -20,7 +20,6 @@ namespace DigitalPhotoPrinting
         public void Submit()
         {
             SqlConnection myConn = new SqlConnection(Conn);
-            myConn = new SqlConnection(Conn);
             myConn.Open();
 
 
